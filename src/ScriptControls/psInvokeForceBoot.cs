@@ -162,9 +162,7 @@ namespace invoke_AMTGuiEditor.ScriptControls
                     Match match = Regex.Match(sCmdLine, @" -iderpath:[^ ]+");
                     if (match.Success)
                     {
-                        // The flag is replaced with a space, so the stored path keeps a leading
-                        // space; the getter then emits "-iderpath: path".
-                        _IDERPath = match.ToString().Replace(@" -iderpath:", " ");
+                        _IDERPath = match.ToString().Replace(@" -iderpath:", "");
                         tbPath.Text = _IDERPath;
                     }
                 }

@@ -66,12 +66,11 @@ namespace invoke_AMTGuiEditor.ScriptControls
                     radioButton2.Checked = true;
                 }
 
-                // Only the text up to the first space is read, and the leading space left by the
-                // replace is kept in _IDERPath and tbPath.
+                // Only the text up to the first space is read.
                 Match match = Regex.Match(sCmdLine, @" -iderpath:[^ ]+");
                 if (match.Success)
                 {
-                    _IDERPath = match.ToString().Replace(@" -iderpath:", " ");
+                    _IDERPath = match.ToString().Replace(@" -iderpath:", "");
                     tbPath.Text = _IDERPath;
                 }
             }

@@ -1,0 +1,42 @@
+using System.Windows.Forms;
+
+namespace invoke_AMTGuiEditor.ScriptControls
+{
+    /// <summary>
+    /// Base of the panels that build a script's command line. The owning control sets
+    /// CommandString, listens to OnPropertiesUpdated and reads CommandString back.
+    /// </summary>
+    public abstract class psScriptControlBase : UserControl
+    {
+        public delegate void OnPropertiesUpdatedDelegate();
+        public event OnPropertiesUpdatedDelegate OnPropertiesUpdated;
+
+        protected string _CmdLineToRun = "";
+
+        public abstract string CommandString { get; set; }
+
+        /// <summary>
+        /// Tells the owning control that the command line has changed.
+        /// </summary>
+        protected void fire_propertiesupdated()
+        {
+            if (OnPropertiesUpdated != null)
+            {
+                OnPropertiesUpdated();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Concrete layer under the editors, as ctrlMiddleClass is for the placed controls; it keeps
+    /// the command line as it was given.
+    /// </summary>
+    public class psScriptControlMiddleClass : psScriptControlBase
+    {
+        public override string CommandString
+        {
+            get { return _CmdLineToRun; }
+            set { _CmdLineToRun = value; }
+        }
+    }
+}
