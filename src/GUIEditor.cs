@@ -217,8 +217,11 @@ namespace invoke_AMTGuiEditor
         }
 
         int _FontSize = 8;
+        // The grid shows it as "Font Size": under Mono a property labelled like the "Size"
+        // category hides that category, and with it Width and Height.
         [Category("Font")]
         [Description("Font Size")]
+        [DisplayName("Font Size")]
         public int Size
         {
             get { return _FontSize; }

@@ -77,13 +77,14 @@ namespace invoke_AMTGuiEditor.Tests
             while (root.Parent != null) { root = root.Parent; }
             GridItem item = Flatten(root).First(i => i.Label == label);
             object[] args = { value, null };
-            Assert.True((bool)item.GetType().GetMethod("SetValue").Invoke(item, args), (string)args[1]);
+            Assert.True((bool)item.GetType().GetMethod("SetValue").Invoke(item, args), label + ": " + args[1]);
             Application.DoEvents();
         }
 
         static IEnumerable<GridItem> Flatten(GridItem item)
         {
-            return new[] { item }.Concat(item.GridItems.Cast<GridItem>().SelectMany(Flatten));
+            if (item.GridItemType == GridItemType.Property) { return new[] { item }; }
+            return item.GridItems.Cast<GridItem>().SelectMany(Flatten);
         }
 
         public void PressDelete() { Call("Form1_KeyDown", Form, new KeyEventArgs(Keys.Delete)); }
@@ -97,8 +98,9 @@ namespace invoke_AMTGuiEditor.Tests
 
     /// <summary>
     /// Answers the modal dialogs that open while an action runs, as a user would: a message box
-    /// with the button captioned answer, a file dialog with fileName, any other form with its
-    /// AcceptButton, after inspect has looked at it. Returns what each message box said.
+    /// with the button captioned answer (or its only button), a file dialog with fileName, any
+    /// other form with its AcceptButton, after inspect has looked at it. Returns what each message
+    /// box said.
     /// </summary>
     public static class Dialogs
     {
@@ -117,7 +119,7 @@ namespace invoke_AMTGuiEditor.Tests
                 if (text != null)
                 {
                     said.Add((string)text.GetValue(dialog));
-                    parts.OfType<Button>().First(b => b.Text == answer).PerformClick();
+                    (parts.OfType<Button>().FirstOrDefault(b => b.Text == answer) ?? parts.OfType<Button>().Single()).PerformClick();
                 }
                 else if (parts.OfType<ComboBox>().Any(c => c.DropDownStyle == ComboBoxStyle.DropDown))
                 {
