@@ -19,7 +19,15 @@ namespace invoke_AMTGuiEditor
             base.UpdateProperties(e);
             this.button1.Text = this.Properties.Text;
             this.button1.BackgroundImage = this.Properties.Image;
-            this.button1.BackgroundImageLayout = ((formGenericButtonOutputProperties)this.Properties).Layout;
+            this.button1.BackgroundImageLayout = this.ButtonImageLayout;
+        }
+
+        /// <summary>
+        /// Each kind of button keeps the layout of its image in its own properties class.
+        /// </summary>
+        protected virtual ImageLayout ButtonImageLayout
+        {
+            get { return ((formGenericButtonOutputProperties)this.Properties).Layout; }
         }
 
         private void InitializeComponent()

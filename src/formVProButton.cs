@@ -7,23 +7,18 @@ namespace invoke_AMTGuiEditor
     /// A button that runs one of the vPro commands; some commands have an editor for their
     /// command line.
     /// </summary>
-    public class formVProButton : ctrlMiddleClass
+    public class formVProButton : formGenericButton
     {
-        private Button button1;
         private psScriptControlBase _editor;
 
         public formVProButton()
         {
-            InitializeComponent();
             this.Properties = new formVProButtonOutputProperties();
         }
 
-        public override void UpdateProperties(PropertyValueChangedEventArgs e)
+        protected override ImageLayout ButtonImageLayout
         {
-            base.UpdateProperties(e);
-            this.button1.Text = this.Properties.Text;
-            this.button1.BackgroundImage = this.Properties.Image;
-            this.button1.BackgroundImageLayout = ((formVProButtonOutputProperties)this.Properties).Layout;
+            get { return ((formVProButtonOutputProperties)this.Properties).Layout; }
         }
 
         /// <summary>
@@ -53,21 +48,6 @@ namespace invoke_AMTGuiEditor
         {
             ((formVProButtonOutputProperties)this.Properties).CmdLineToRun = _editor.CommandString;
             fire_updated();
-        }
-
-        private void InitializeComponent()
-        {
-            this.button1 = new System.Windows.Forms.Button();
-            this.SuspendLayout();
-            // button1
-            this.button1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.button1.Name = "button1";
-            this.button1.TabIndex = 0;
-            // formVProButton
-            this.Controls.Add(this.button1);
-            this.Name = "formVProButton";
-            this.Size = new System.Drawing.Size(75, 23);
-            this.ResumeLayout(false);
         }
     }
 }

@@ -21,6 +21,17 @@ namespace invoke_AMTGuiEditor.Tests
 
         static Control Shown(Editor editor) { return editor.ScriptPanel.Controls.Cast<Control>().SingleOrDefault(); }
 
+        /// <summary>
+        /// Types a path into an editor's path box and leaves it for another part, as a user does.
+        /// </summary>
+        static void TypePath(Control scriptEditor, string text, Control next)
+        {
+            TextBox path = Editor.Field<TextBox>(scriptEditor, "tbPath");
+            path.Focus();
+            path.Text = text;
+            next.Focus();
+        }
+
         static void Reselect(Editor editor, ctrlBase button)
         {
             Editor.Click(editor.Canvas);
@@ -58,11 +69,8 @@ namespace invoke_AMTGuiEditor.Tests
                 Assert.Equal("Invoke-AMTForceBoot" + Target + " -operation:reset -device:pxe", ((formVProButtonOutputProperties)editor.Grid.SelectedObject).CmdLineToRun);
 
                 Editor.Field<RadioButton>(bootEditor, "rbIDER").PerformClick();
-                TextBox path = Editor.Field<TextBox>(bootEditor, "tbPath");
-                path.Focus();
-                path.Text = "/isos/boot.iso";
                 CheckBox sol = Editor.Field<CheckBox>(bootEditor, "cbSOL");
-                sol.Focus();
+                TypePath(bootEditor, "/isos/boot.iso", sol);
                 sol.Checked = true;
                 Assert.Equal("Invoke-AMTForceBoot" + Target + " -operation:reset -device:ider -iderpath:/isos/boot.iso"
                     + " -console:sol -solterminalpath:\"telnet\" -solterminalarglist:\"-t ANSI 127.0.0.1 %Port\"", props.CmdLineToRun);
@@ -84,11 +92,9 @@ namespace invoke_AMTGuiEditor.Tests
             {
                 formVProButtonOutputProperties props = Chosen(editor, psScripts.Start_AMTIDER);
                 Control iderEditor = Shown(editor);
-                Editor.Field<RadioButton>(iderEditor, "radioButton2").PerformClick();
-                TextBox path = Editor.Field<TextBox>(iderEditor, "tbPath");
-                path.Focus();
-                path.Text = "/isos/boot.iso";
-                Editor.Field<RadioButton>(iderEditor, "radioButton2").Focus();
+                RadioButton reset = Editor.Field<RadioButton>(iderEditor, "radioButton2");
+                reset.PerformClick();
+                TypePath(iderEditor, "/isos/boot.iso", reset);
                 Assert.Equal("Start-AMTIDER" + Target + " -Operation:Reset -iderpath:/isos/boot.iso", props.CmdLineToRun);
 
                 for (int i = 0; i < 2; i++)
