@@ -14,6 +14,9 @@ namespace invoke_AMTGuiEditor
     public partial class Form1 : Form
     {
         private formEditVariables frmEditVariables;
+        // Built once and shared by save, play and open: the framework does not cache a serializer
+        // with extra types, and each new one generates an assembly that is never freed.
+        private static XmlSerializer layoutSerializer;
 
         public Form1()
         {
@@ -587,7 +590,7 @@ namespace invoke_AMTGuiEditor
                 // This list of extra types must match the one in LoadFromFile. Any ctrlProperties
                 // subclass that can appear in saveList has to be listed here, or XmlSerializer
                 // throws InvalidOperationException when it meets it.
-                XmlSerializer serializer = new XmlSerializer(saveListType, new Type[] { 
+                XmlSerializer serializer = layoutSerializer ?? new XmlSerializer(saveListType, new Type[] { 
                     typeof(System.Drawing.Bitmap) , 
                     typeof(OutputProperties), 
                     typeof(formVProButtonOutputProperties), 
@@ -601,6 +604,7 @@ namespace invoke_AMTGuiEditor
                     typeof(formComputerNameGroupProperties),
                     typeof(formCredentialGroupProperties)
                 });
+                layoutSerializer = serializer;
 
                 serializer.Serialize(fsOut, saveList);
                 fsOut.Close();
@@ -642,7 +646,6 @@ namespace invoke_AMTGuiEditor
             if (MessageBox.Show("Do you want to save changes?", "Intel vPro Powershell Module GUI Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
                 saveToolStripMenuItem_Click(null, null);
-                return;
             }
 
             openFileDialog1.Filter = "XML (*.XML)|*.XML|All files (*.*)|*.*";
@@ -666,7 +669,7 @@ namespace invoke_AMTGuiEditor
         {            
             System.IO.FileStream myFileStream = new System.IO.FileStream(filename, System.IO.FileMode.Open);            
             Type myDataClassList = typeof(List<ctrlProperties>);
-            XmlSerializer mySerializer = new XmlSerializer(myDataClassList, new Type[] { 
+            XmlSerializer mySerializer = layoutSerializer ?? new XmlSerializer(myDataClassList, new Type[] { 
                 typeof(System.Drawing.Bitmap) , 
                 typeof(OutputProperties), 
                 typeof(formVProButtonOutputProperties), 
@@ -680,6 +683,7 @@ namespace invoke_AMTGuiEditor
                 typeof(formComputerNameGroupProperties),
                 typeof(formCredentialGroupProperties)
             });
+            layoutSerializer = mySerializer;
             
             bool status = true;
             try
@@ -841,6 +845,7 @@ namespace invoke_AMTGuiEditor
             }
             catch
             {
+                myFileStream.Close();
                 status = false;
             }
 
@@ -863,7 +868,6 @@ namespace invoke_AMTGuiEditor
             if (MessageBox.Show("Do you want to save changes?", "Intel vPro Powershell Module GUI Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
                 saveToolStripMenuItem_Click(null, null);
-                return;
             }
 
             this.pnlForm.Controls.Clear();
@@ -1048,13 +1052,15 @@ namespace invoke_AMTGuiEditor
             // The script path is quoted because the temp folder path may contain spaces.
             p.StartInfo.Arguments = "-File \"" + tempScriptPath + "\"";
             p.StartInfo.RedirectStandardOutput = true;
+            p.StartInfo.RedirectStandardError = true;
             p.StartInfo.UseShellExecute = false;
             p.Start();
-            // ReadToEnd blocks the UI thread until PowerShell exits. Only standard output is
-            // redirected.
-            string output = p.StandardOutput.ReadToEnd();
+            // ReadToEnd blocks the UI thread until PowerShell exits. PowerShell writes its errors to
+            // the error stream, which is read alongside so that neither pipe fills and stalls it.
+            System.Threading.Tasks.Task<string> errors = p.StandardError.ReadToEndAsync();
+            string output = p.StandardOutput.ReadToEnd() + errors.Result;
 
-            // Failures are recognised only by these exact English phrases in standard output. Any
+            // Failures are recognised only by these exact English phrases in the output. Any
             // other output is discarded.
             if (output.Contains("Import-Module : The specified module 'intelvpro' was not loaded"))
             {

@@ -179,6 +179,25 @@ namespace invoke_AMTGuiEditor.Tests
         }
 
         [Fact]
+        public void NewAndOpenGoOnAfterTheChangesAreSaved()
+        {
+            using (Editor editor = new Editor())
+            {
+                string first = Path.Combine(editor.Folder, "first.xml");
+                string second = Path.Combine(editor.Folder, "second.xml");
+                editor.Drop("Label");
+                Dialogs.Answer("Yes", first, () => editor.Menu("newToolStripMenuItem_Click"));
+                Assert.Contains("<Text>New Label</Text>", File.ReadAllText(first));
+                Assert.Empty(editor.Placed);
+
+                ctrlBase button = editor.Drop("Generic Button");
+                Dialogs.Answer("Yes", second, () => editor.Menu("loadToolStripMenuItem_Click"));
+                Assert.Contains("<Text>New Button</Text>", File.ReadAllText(second));
+                Assert.NotSame(button, Assert.IsType<formGenericButton>(editor.Placed.Single()));
+            }
+        }
+
+        [Fact]
         public void OpeningAnotherXmlSaysInvalidFileAndKeepsTheCanvas()
         {
             using (Editor editor = new Editor())
