@@ -106,6 +106,26 @@ namespace invoke_AMTGuiEditor.Tests
             }
         }
 
+        [Theory]
+        [InlineData(psScripts.Invoke_AMTForceBoot, "rbIDER", "Invoke-AMTForceBoot" + Target + " -operation:poweron -device:ider -iderpath:\"{0}\"")]
+        [InlineData(psScripts.Start_AMTIDER, "radioButton1", "Start-AMTIDER" + Target + " -Operation:PowerOn -iderpath:\"{0}\"")]
+        public void ABrowsedPathWithASpaceStaysOneArgumentThroughReselects(psScripts script, string device, string command)
+        {
+            using (Editor editor = new Editor())
+            {
+                string iso = Path.Combine(editor.Folder, "boot disk.iso");
+                File.WriteAllText(iso, "");
+                formVProButtonOutputProperties props = Chosen(editor, script);
+                Editor.Field<RadioButton>(Shown(editor), device).PerformClick();
+                Dialogs.Answer("OK", iso, () => Editor.Field<Button>(Shown(editor), "btnOpenFileDialog").PerformClick());
+                Assert.Equal(string.Format(command, iso), props.CmdLineToRun);
+
+                Reselect(editor, editor.Placed.Single());
+                Assert.Equal(iso, Editor.Field<TextBox>(Shown(editor), "tbPath").Text);
+                Assert.Equal(string.Format(command, iso), ((psScriptControlBase)Shown(editor)).CommandString);
+            }
+        }
+
         [Fact]
         public void SaveAndOpenKeepTheScriptAndCommandForTheEditor()
         {

@@ -92,7 +92,8 @@ namespace invoke_AMTGuiEditor.ScriptControls
                     // the new one is appended, so the path appears once. On a freshly built string
                     // nothing matches.
                     sCmdLine = Regex.Replace(sCmdLine, @" -iderpath:([^ ]+) .*", " ");
-                    sCmdLine = sCmdLine + " -iderpath:" + _IDERPath;
+                    // A path with a space is quoted so it stays one argument.
+                    sCmdLine = sCmdLine + " -iderpath:" + (_IDERPath.Contains(" ") && !_IDERPath.StartsWith("\"") ? "\"" + _IDERPath + "\"" : _IDERPath);
                 }
 
                 if (cbSOL.Checked)
@@ -114,10 +115,11 @@ namespace invoke_AMTGuiEditor.ScriptControls
                 _CmdLineToRun = value;
 
                 // Defaults first: a command with no operation or device flag loads as power on
-                // from hard drive. Radio buttons in one group clear each other, so a later match
-                // overrides these.
+                // from hard drive, and one without -console:sol loads with SOL off. Radio buttons
+                // in one group clear each other, so a later match overrides these.
                 rbPowerOn.Checked = true;
                 rbHD.Checked = true;
+                cbSOL.Checked = false;
 
                 string sCmdLine = value.ToString();
 
@@ -157,12 +159,12 @@ namespace invoke_AMTGuiEditor.ScriptControls
                 {
                     rbIDER.Checked = true;
 
-                    // Takes the path up to the first space, so a path containing spaces is cut
-                    // short when read back.
-                    Match match = Regex.Match(sCmdLine, @" -iderpath:[^ ]+");
+                    // A quoted path is read whole and without its quotes; otherwise the path up
+                    // to the first space is read.
+                    Match match = Regex.Match(sCmdLine, @" -iderpath:(\""[^\""]*\""|[^ ]+)");
                     if (match.Success)
                     {
-                        _IDERPath = match.ToString().Replace(@" -iderpath:", "");
+                        _IDERPath = match.Groups[1].Value.Trim('\"');
                         tbPath.Text = _IDERPath;
                     }
                 }

@@ -44,8 +44,9 @@ namespace invoke_AMTGuiEditor.ScriptControls
                     sCmdLine = sCmdLine + " -Operation:Reset";
                 }
 
-                // -iderpath is always appended, even when _IDERPath is empty.
-                sCmdLine = sCmdLine + " -iderpath:" + _IDERPath;
+                // -iderpath is always appended, even when _IDERPath is empty. A path with a space
+                // is quoted so it stays one argument.
+                sCmdLine = sCmdLine + " -iderpath:" + (_IDERPath.Contains(" ") && !_IDERPath.StartsWith("\"") ? "\"" + _IDERPath + "\"" : _IDERPath);
 
                 return sCmdLine;
             }
@@ -66,11 +67,12 @@ namespace invoke_AMTGuiEditor.ScriptControls
                     radioButton2.Checked = true;
                 }
 
-                // Only the text up to the first space is read.
-                Match match = Regex.Match(sCmdLine, @" -iderpath:[^ ]+");
+                // A quoted path is read whole and without its quotes; otherwise the text up to the
+                // first space is read.
+                Match match = Regex.Match(sCmdLine, @" -iderpath:(\""[^\""]*\""|[^ ]+)");
                 if (match.Success)
                 {
-                    _IDERPath = match.ToString().Replace(@" -iderpath:", "");
+                    _IDERPath = match.Groups[1].Value.Trim('\"');
                     tbPath.Text = _IDERPath;
                 }
             }
