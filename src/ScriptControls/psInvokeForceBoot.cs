@@ -93,7 +93,7 @@ namespace invoke_AMTGuiEditor.ScriptControls
                     // nothing matches.
                     sCmdLine = Regex.Replace(sCmdLine, @" -iderpath:([^ ]+) .*", " ");
                     // A path with a space is quoted so it stays one argument.
-                    sCmdLine = sCmdLine + " -iderpath:" + (_IDERPath.Contains(" ") && !_IDERPath.StartsWith("\"") ? "\"" + _IDERPath + "\"" : _IDERPath);
+                    sCmdLine = sCmdLine + " -iderpath:" + PathArgument(_IDERPath);
                 }
 
                 if (cbSOL.Checked)

@@ -16,6 +16,15 @@ namespace invoke_AMTGuiEditor.ScriptControls
         public abstract string CommandString { get; set; }
 
         /// <summary>
+        /// A path as a command-line argument: quoted when it has a space, so it stays one argument,
+        /// unless it is quoted already.
+        /// </summary>
+        protected static string PathArgument(string path)
+        {
+            return path.Contains(" ") && !path.StartsWith("\"") ? "\"" + path + "\"" : path;
+        }
+
+        /// <summary>
         /// Tells the owning control that the command line has changed.
         /// </summary>
         protected void fire_propertiesupdated()

@@ -46,7 +46,7 @@ namespace invoke_AMTGuiEditor.ScriptControls
 
                 // -iderpath is always appended, even when _IDERPath is empty. A path with a space
                 // is quoted so it stays one argument.
-                sCmdLine = sCmdLine + " -iderpath:" + (_IDERPath.Contains(" ") && !_IDERPath.StartsWith("\"") ? "\"" + _IDERPath + "\"" : _IDERPath);
+                sCmdLine = sCmdLine + " -iderpath:" + PathArgument(_IDERPath);
 
                 return sCmdLine;
             }
