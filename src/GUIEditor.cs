@@ -20,28 +20,28 @@ namespace invoke_AMTGuiEditor
 
         public void Reset()
         {
-            variableCtrl ProvID = new variableCtrl();
-            ProvID.VariableName = "3PDSVendor";
-            ProvID.VariableValue = "Intel";
-            variableCtrl ProvName = new variableCtrl();
-            ProvName.VariableName = "3PDSEnterprise";
-            ProvName.VariableValue = "Intel";
-            variableCtrl ProvVersion = new variableCtrl();
-            ProvVersion.VariableName = "3PDSApplication";
-            ProvVersion.VariableValue = "vProDemo";
-            variableCtrl SKU = new variableCtrl();
-            SKU.VariableName = "3PDSBlock";
-            SKU.VariableValue = "vProDemo";
+            variableCtrl vendor = new variableCtrl();
+            vendor.VariableName = "3PDSVendor";
+            vendor.VariableValue = "Intel";
+            variableCtrl enterprise = new variableCtrl();
+            enterprise.VariableName = "3PDSEnterprise";
+            enterprise.VariableValue = "Intel";
+            variableCtrl application = new variableCtrl();
+            application.VariableName = "3PDSApplication";
+            application.VariableValue = "vProDemo";
+            variableCtrl block = new variableCtrl();
+            block.VariableName = "3PDSBlock";
+            block.VariableValue = "vProDemo";
 
             // Clear before adding so calling Reset again restores exactly the four defaults
             // instead of appending duplicates.
             Variables.Clear();
             // Order in the list is enterprise, vendor, application, block, not the order the
             // objects were built in.
-            Variables.Add(ProvName);
-            Variables.Add(ProvID);
-            Variables.Add(ProvVersion);
-            Variables.Add(SKU);
+            Variables.Add(enterprise);
+            Variables.Add(vendor);
+            Variables.Add(application);
+            Variables.Add(block);
 
         }
 
