@@ -176,9 +176,9 @@ namespace invoke_AMTGuiEditor
             // until it is clicked.
             this.pnlPsScriptEdit.Controls.Clear();            
             // A payload that is not a string comes back as null, and the drop is ignored.
-            String ss = (String)e.Data.GetData(typeof(System.String));
-            if (ss == null) { return; }
-            switch (ss.ToUpper())
+            String controlName = (String)e.Data.GetData(typeof(System.String));
+            if (controlName == null) { return; }
+            switch (controlName.ToUpper())
             {
                 case "VPROBUTTON":
                     {
@@ -586,11 +586,10 @@ namespace invoke_AMTGuiEditor
             // from Serialize is not caught here and reaches the menu handler.
             using (System.IO.FileStream fsOut = new System.IO.FileStream(filename, System.IO.FileMode.Create))
             {
-                Type saveListType = typeof(List<ctrlProperties>);
                 // This list of extra types must match the one in LoadFromFile. Any ctrlProperties
                 // subclass that can appear in saveList has to be listed here, or XmlSerializer
                 // throws InvalidOperationException when it meets it.
-                XmlSerializer serializer = layoutSerializer ?? new XmlSerializer(saveListType, new Type[] { 
+                XmlSerializer serializer = layoutSerializer ?? new XmlSerializer(typeof(List<ctrlProperties>), new Type[] { 
                     typeof(System.Drawing.Bitmap) , 
                     typeof(OutputProperties), 
                     typeof(formVProButtonOutputProperties), 
@@ -668,8 +667,7 @@ namespace invoke_AMTGuiEditor
         private void LoadFromFile(string filename)
         {            
             System.IO.FileStream myFileStream = new System.IO.FileStream(filename, System.IO.FileMode.Open);            
-            Type myDataClassList = typeof(List<ctrlProperties>);
-            XmlSerializer mySerializer = layoutSerializer ?? new XmlSerializer(myDataClassList, new Type[] { 
+            XmlSerializer mySerializer = layoutSerializer ?? new XmlSerializer(typeof(List<ctrlProperties>), new Type[] { 
                 typeof(System.Drawing.Bitmap) , 
                 typeof(OutputProperties), 
                 typeof(formVProButtonOutputProperties), 
