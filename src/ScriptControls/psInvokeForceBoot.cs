@@ -101,8 +101,8 @@ namespace invoke_AMTGuiEditor.ScriptControls
                     sCmdLine = sCmdLine + " -console:sol";
                     // The SOL path and argument list are inserted as typed; the Leave handlers
                     // wrap them in quotes so a value with spaces stays one argument.
-                    sCmdLine = sCmdLine + " -solterminalpath:" + tbSolTermPath.Text.ToString();
-                    sCmdLine = sCmdLine + " -solterminalarglist:" + tbSOLArgList.Text.ToString();
+                    sCmdLine = sCmdLine + " -solterminalpath:" + tbSolTermPath.Text;
+                    sCmdLine = sCmdLine + " -solterminalarglist:" + tbSOLArgList.Text;
 
                 }
 
@@ -121,7 +121,7 @@ namespace invoke_AMTGuiEditor.ScriptControls
                 rbHD.Checked = true;
                 cbSOL.Checked = false;
 
-                string sCmdLine = value.ToString();
+                string sCmdLine = value;
 
                 // Matching is case-sensitive, so only the lower-case flags written by the getter
                 // are recognised.
@@ -294,8 +294,8 @@ namespace invoke_AMTGuiEditor.ScriptControls
         {
             if (tbSolTermPath.Text.Length > 0)
             {
-                if (tbSolTermPath.Text[0] != '\"') tbSolTermPath.Text = '\"'.ToString() + tbSolTermPath.Text;
-                if (tbSolTermPath.Text[tbSolTermPath.Text.Length - 1] != '\"') tbSolTermPath.Text = tbSolTermPath.Text + '\"'.ToString();
+                if (tbSolTermPath.Text[0] != '\"') tbSolTermPath.Text = "\"" + tbSolTermPath.Text;
+                if (tbSolTermPath.Text[tbSolTermPath.Text.Length - 1] != '\"') tbSolTermPath.Text = tbSolTermPath.Text + "\"";
             }
             fire_propertiesupdated();
 
@@ -305,8 +305,8 @@ namespace invoke_AMTGuiEditor.ScriptControls
         {
             if (tbSOLArgList.Text.Length > 0)
             {
-                if (tbSOLArgList.Text[0] != '\"') tbSOLArgList.Text = '\"'.ToString() + tbSOLArgList.Text;
-                if (tbSOLArgList.Text[tbSOLArgList.Text.Length - 1] != '\"') tbSOLArgList.Text = tbSOLArgList.Text + '\"'.ToString();
+                if (tbSOLArgList.Text[0] != '\"') tbSOLArgList.Text = "\"" + tbSOLArgList.Text;
+                if (tbSOLArgList.Text[tbSOLArgList.Text.Length - 1] != '\"') tbSOLArgList.Text = tbSOLArgList.Text + "\"";
             }
             fire_propertiesupdated();
         }

@@ -53,7 +53,7 @@ namespace invoke_AMTGuiEditor.ScriptControls
             set
             {
                 _CmdLineToRun = value;
-                string sCmdLine = value.ToString();
+                string sCmdLine = value;
 
                 // Unlike force boot, these flags are capitalised; matching is case-sensitive, so
                 // lower-case -operation values are not recognised.
