@@ -18,6 +18,33 @@ namespace invoke_AMTGuiEditor
         // with extra types, and each new one generates an assembly that is never freed.
         private static XmlSerializer layoutSerializer;
 
+        /// <summary>
+        /// The serializer for a saved layout. Any ctrlProperties subclass that can appear in the
+        /// saved list has to be listed here, or XmlSerializer throws InvalidOperationException when
+        /// it meets it.
+        /// </summary>
+        private static XmlSerializer LayoutSerializer()
+        {
+            if (layoutSerializer == null)
+            {
+                layoutSerializer = new XmlSerializer(typeof(List<ctrlProperties>), new Type[] { 
+                    typeof(System.Drawing.Bitmap) ,
+                    typeof(OutputProperties),
+                    typeof(formVProButtonOutputProperties),
+                    typeof(formGenericButtonOutputProperties),
+                    typeof(LabelProperties),
+                    typeof(formProperties),
+                    typeof(formImageOutputProperties),
+                    typeof(ctrlPropertiesHideImage),
+                    typeof(formVariableInputGroupProperties),
+                    typeof(VariableProperties),
+                    typeof(formComputerNameGroupProperties),
+                    typeof(formCredentialGroupProperties)
+                });
+            }
+            return layoutSerializer;
+        }
+
         public Form1()
         {
             InitializeComponent();
@@ -586,24 +613,7 @@ namespace invoke_AMTGuiEditor
             // from Serialize is not caught here and reaches the menu handler.
             using (System.IO.FileStream fsOut = new System.IO.FileStream(filename, System.IO.FileMode.Create))
             {
-                // This list of extra types must match the one in LoadFromFile. Any ctrlProperties
-                // subclass that can appear in saveList has to be listed here, or XmlSerializer
-                // throws InvalidOperationException when it meets it.
-                XmlSerializer serializer = layoutSerializer ?? new XmlSerializer(typeof(List<ctrlProperties>), new Type[] { 
-                    typeof(System.Drawing.Bitmap) , 
-                    typeof(OutputProperties), 
-                    typeof(formVProButtonOutputProperties), 
-                    typeof(formGenericButtonOutputProperties),                     
-                    typeof(LabelProperties), 
-                    typeof(formProperties), 
-                    typeof(formImageOutputProperties),   
-                    typeof(ctrlPropertiesHideImage),       
-                    typeof(formVariableInputGroupProperties),
-                    typeof(VariableProperties),
-                    typeof(formComputerNameGroupProperties),
-                    typeof(formCredentialGroupProperties)
-                });
-                layoutSerializer = serializer;
+                XmlSerializer serializer = LayoutSerializer();
 
                 serializer.Serialize(fsOut, saveList);
                 fsOut.Close();
@@ -667,21 +677,7 @@ namespace invoke_AMTGuiEditor
         private void LoadFromFile(string filename)
         {            
             System.IO.FileStream myFileStream = new System.IO.FileStream(filename, System.IO.FileMode.Open);            
-            XmlSerializer mySerializer = layoutSerializer ?? new XmlSerializer(typeof(List<ctrlProperties>), new Type[] { 
-                typeof(System.Drawing.Bitmap) , 
-                typeof(OutputProperties), 
-                typeof(formVProButtonOutputProperties), 
-                typeof(formGenericButtonOutputProperties),                     
-                typeof(LabelProperties), 
-                typeof(formProperties), 
-                typeof(formImageOutputProperties),
-                typeof(ctrlPropertiesHideImage),
-                typeof(formVariableInputGroupProperties),
-                typeof(VariableProperties),
-                typeof(formComputerNameGroupProperties),
-                typeof(formCredentialGroupProperties)
-            });
-            layoutSerializer = mySerializer;
+            XmlSerializer mySerializer = LayoutSerializer();
             
             bool status = true;
             try
