@@ -159,12 +159,10 @@ namespace invoke_AMTGuiEditor.ScriptControls
                 {
                     rbIDER.Checked = true;
 
-                    // A quoted path is read whole and without its quotes; otherwise the path up
-                    // to the first space is read.
-                    Match match = Regex.Match(sCmdLine, @" -iderpath:(\""[^\""]*\""|[^ ]+)");
-                    if (match.Success)
+                    string path = ReadPathArgument(sCmdLine, " -iderpath:");
+                    if (path != null)
                     {
-                        _IDERPath = match.Groups[1].Value.Trim('\"');
+                        _IDERPath = path;
                         tbPath.Text = _IDERPath;
                     }
                 }

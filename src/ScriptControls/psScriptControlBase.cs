@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace invoke_AMTGuiEditor.ScriptControls
@@ -22,6 +23,16 @@ namespace invoke_AMTGuiEditor.ScriptControls
         protected static string PathArgument(string path)
         {
             return path.Contains(" ") && !path.StartsWith("\"") ? "\"" + path + "\"" : path;
+        }
+
+        /// <summary>
+        /// Reads back a path that PathArgument wrote after flag: a quoted path whole and without its
+        /// quotes, otherwise the text up to the first space. Null when the flag is not there.
+        /// </summary>
+        protected static string ReadPathArgument(string cmdLine, string flag)
+        {
+            Match match = Regex.Match(cmdLine, Regex.Escape(flag) + @"(\""[^\""]*\""|[^ ]+)");
+            return match.Success ? match.Groups[1].Value.Trim('\"') : null;
         }
 
         /// <summary>
